@@ -22,8 +22,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private readonly Point SHenlarged = new Point(340, 12);
         private readonly Point SHnormal = new Point(353, 12);
-        private readonly Point SCenlarged = new Point(386, 183);
-        private readonly Point SCnormal = new Point(374, 183);
+        private readonly Point SCenlarged = new Point(374, 183);
+        private readonly Point SCnormal = new Point(386, 183);
 
         private int Counter = 0;
         #endregion
@@ -71,8 +71,8 @@ namespace WindowsFormsApplication1
             AnimateGuy.Enabled = true;
         }
 
-        string Contents;
-        string Contents2;
+        string Contents = "";
+        string Contents2 = "";
 
         /// <summary>
         /// Polls the shared files every 50 ms. Only the first character is tested, so "hide" counts
@@ -82,7 +82,8 @@ namespace WindowsFormsApplication1
         {
             TextReader tr;
             #region Read Files
-            // If a read throws, the value from the previous tick is used again.
+            // If a read throws, the value from the previous tick is used again; before the first
+            // read that is "", which matches nothing.
             try
             {
                 tr = new StreamReader("Command.txt");
@@ -111,6 +112,7 @@ namespace WindowsFormsApplication1
                 Sitar.StartInfo.Arguments = "ProcessStart.cs";
 
                 Sitar.Start();
+                Sitar.Close();
 
                 // Replacing the command keeps the next tick from starting a second engine.
                 TextWriter tw = new StreamWriter("Command.txt");
@@ -131,6 +133,7 @@ namespace WindowsFormsApplication1
                 Song.StartInfo.Arguments = "ProcessStart.cs";
 
                 Song.Start();
+                Song.Close();
 
                 TextWriter twl = new StreamWriter("Song.txt");
                 twl.Write("Sitar Hero");
@@ -306,6 +309,7 @@ namespace WindowsFormsApplication1
             SongEditor.StartInfo.Arguments = "ProcessStart.cs";
 
             SongEditor.Start();
+            SongEditor.Close();
         }
 
         private void cmdCloseSound_Click(object sender, EventArgs e)
@@ -339,7 +343,8 @@ namespace WindowsFormsApplication1
             tw.Close();
 
             // Both writes run on the UI thread, so the Running timer cannot tick between them. The
-            // launcher itself never sees this "exit".
+            // launcher itself never sees this "exit"; the pause before the reset lets a running
+            // sound engine see it.
             TextWriter tw2 = new StreamWriter("MissedNote.txt");
             tw2.Write("exit");
             tw2.Close();
@@ -354,6 +359,8 @@ namespace WindowsFormsApplication1
             tw4.Close();
             #endregion
 
+            Thread.Sleep(100);
+
             ResetMissedNoteFile();
 
             System.Diagnostics.Process Game = new System.Diagnostics.Process();
@@ -361,6 +368,7 @@ namespace WindowsFormsApplication1
             Game.StartInfo.Arguments = "ProcessStart.cs";
 
             Game.Start();
+            Game.Close();
         }
 
         #region Fade In and out

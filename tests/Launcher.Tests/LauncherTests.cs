@@ -89,6 +89,11 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("", Read("Cheer-Boo.txt"));
             Assert.Equal("l", Read("Command.txt"));
 
+            // A first poll that finds the file held by a helper does nothing; the next one reads it.
+            using (new FileStream("Command.txt", FileMode.Open, FileAccess.Read, FileShare.None))
+                Tick();
+            Assert.Equal("l", Read("Command.txt"));
+
             Tick();
 
             Assert.Equal("Sitar Hero", Read("Song.txt"));
@@ -124,7 +129,7 @@ namespace WindowsFormsApplication1.Tests
 
         [Theory]
         [InlineData("cmdSitarHero", 340, 353, 12)]
-        [InlineData("cmdSongCreator", 386, 374, 183)]
+        [InlineData("cmdSongCreator", 374, 386, 183)]
         public void HoverEnlargesAButtonAndLeavingRestoresIt(string name, int enlargedX, int normalX, int y)
         {
             foreach (string timer in new[] { "AnimateGuy", "Delay", "AnimateHeight", "AnimateWidth" })
