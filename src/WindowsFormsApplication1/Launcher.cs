@@ -71,8 +71,8 @@ namespace WindowsFormsApplication1
             AnimateGuy.Enabled = true;
         }
 
-        string Contents = "";
-        string Contents2 = "";
+        string CommandText = "";
+        string MissedNoteText = "";
 
         /// <summary>
         /// Polls the shared files every 50 ms. Only the first character is tested, so "hide" counts
@@ -87,12 +87,12 @@ namespace WindowsFormsApplication1
             try
             {
                 tr = new StreamReader("Command.txt");
-                Contents = tr.ReadToEnd();
+                CommandText = tr.ReadToEnd();
 
                 tr.Close();
 
                 tr = new StreamReader("MissedNote.txt");
-                Contents2 = tr.ReadToEnd();
+                MissedNoteText = tr.ReadToEnd();
 
                 tr.Close();
             }
@@ -103,7 +103,7 @@ namespace WindowsFormsApplication1
 
             #region Initiate Sound Engine
 
-            if (Contents.StartsWith("s"))
+            if (CommandText.StartsWith("s"))
             {
                 ResetMissedNoteFile();
 
@@ -124,7 +124,7 @@ namespace WindowsFormsApplication1
 
             #region Initiate Game
 
-            if (Contents.StartsWith("l"))
+            if (CommandText.StartsWith("l"))
             {
                 ResetMissedNoteFile();
 
@@ -148,7 +148,7 @@ namespace WindowsFormsApplication1
             // A helper writing "exit" brings the menu back, then the file is reset to "hit" so
             // this fires only once. The close-sound button's own "exit" is caught here too, so it
             // lasts only until the next tick.
-            if (Contents2.StartsWith("e"))
+            if (MissedNoteText.StartsWith("e"))
             {
                 this.Show();
                 FadeIn();
@@ -158,10 +158,10 @@ namespace WindowsFormsApplication1
                 tw.Close();
             }
 
-            if (Contents.StartsWith("h"))
+            if (CommandText.StartsWith("h"))
                 this.Hide();
 
-            if (Contents.StartsWith("e"))
+            if (CommandText.StartsWith("e"))
                 this.Close();
 
 
