@@ -107,12 +107,12 @@ namespace WindowsFormsApplication1
             {
                 ResetMissedNoteFile();
 
-                System.Diagnostics.Process Sitar = new System.Diagnostics.Process();
-                Sitar.StartInfo.FileName = "Sitar Hero Sound Engine.exe";
-                Sitar.StartInfo.Arguments = "ProcessStart.cs";
+                System.Diagnostics.Process SoundEngine = new System.Diagnostics.Process();
+                SoundEngine.StartInfo.FileName = "Sitar Hero Sound Engine.exe";
+                SoundEngine.StartInfo.Arguments = "ProcessStart.cs";
 
-                Sitar.Start();
-                Sitar.Close();
+                SoundEngine.Start();
+                SoundEngine.Close();
 
                 // Replacing the command keeps the next tick from starting a second engine.
                 TextWriter tw = new StreamWriter("Command.txt");
@@ -128,12 +128,12 @@ namespace WindowsFormsApplication1
             {
                 ResetMissedNoteFile();
 
-                System.Diagnostics.Process Song = new System.Diagnostics.Process();
-                Song.StartInfo.FileName = "Sitar Hero Sound Engine.exe";
-                Song.StartInfo.Arguments = "ProcessStart.cs";
+                System.Diagnostics.Process SoundEngine = new System.Diagnostics.Process();
+                SoundEngine.StartInfo.FileName = "Sitar Hero Sound Engine.exe";
+                SoundEngine.StartInfo.Arguments = "ProcessStart.cs";
 
-                Song.Start();
-                Song.Close();
+                SoundEngine.Start();
+                SoundEngine.Close();
 
                 TextWriter twl = new StreamWriter("Song.txt");
                 twl.Write("Sitar Hero");
