@@ -122,7 +122,7 @@ namespace WindowsFormsApplication1
             
             #endregion
 
-            #region Initiate Game
+            #region Initiate Menu Music
 
             if (CommandText.StartsWith("l"))
             {
