@@ -79,7 +79,7 @@ namespace WindowsFormsApplication1.Tests
         }
         #endregion
 
-        #region Jobs
+        #region What a user does
 
         [Fact]
         public void StartWritesTheFilesAndTheFirstTickStartsTheMenuMusic()
@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1.Tests
         }
         #endregion
 
-        #region Rules
+        #region Edge cases
 
         [Fact]
         public void OnlyTheFirstLetterOfEachFileCountsAndAnExitShowsTheMenuOnce()
